@@ -148,6 +148,29 @@ namespace DeviceFinder
             }
         }
 
+        private void Send_WHOAREYOU()
+        {
+            Send_Device_Broadcast("WHOAREYOU:");
+        }
+
+        //controlla che sia un indirizzo IPv4
+        //check that it is an IPv4 address
+        private bool CheckIPValid(string strIP)
+        {
+            IPAddress address;
+            if (strIP != null && strIP.Trim().Split('.').Length == 4 && IPAddress.TryParse(strIP.Trim(), out address) && address.AddressFamily == AddressFamily.InterNetwork)
+                return true;
+            LabDEVRed("Invalid IP address: " + strIP);
+            return false;
+        }
+
+        //il dispositivo conferma il bridge LAN>CAN1
+        //the device confirms the LAN>CAN1 bridge
+        private void InitBridgeCan()
+        {
+            LabDEVRed("LAN>CAN1 bridge active: " + DEVNAMESel + " " + IPSel);
+        }
+
         private void SendDeviceIP(string cmd)
         {
             if (CheckIPValid(tbIP.Text) == false) return;
@@ -558,6 +581,7 @@ namespace DeviceFinder
                     IPSel = tbIP.Text;
                     if (CheckIPValid(tbIPD.Text) == false) return;
                 }
+                int selectedPage = Tab.SelectedIndex;
                 HideAllTab();
                 Tab.TabPages.Remove(StartupPage);
                 switch (strOsVersion)
@@ -608,7 +632,7 @@ namespace DeviceFinder
                         tbSubDev.Text = "";
                         gbdip.Visible = false;
                         gblanset.Visible = false;
-                        if (Tab.SelectedIndex == 1)
+                        if (selectedPage == 1)
                         {
                             if (CheckIPValid(IPSel) == false) return;
                             //send a message in broadcast to fetch the settings
@@ -619,7 +643,7 @@ namespace DeviceFinder
                         break;                
                 }
                 //prendo il nome del file progetto per l'upgrade automatico
-                if (Tab.SelectedIndex == 2)//upgrades
+                if (selectedPage == 2)//upgrades
                 {
                     try
                     {
@@ -682,6 +706,36 @@ namespace DeviceFinder
             if (MessageBox.Show(message, title, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No) return;
             DoWorkUPG = new Thread(UpgradeDevice);
             DoWorkUPG.Start();
+        }
+        //aggiorna il pannello via FTP
+        //upgrade the panel over FTP
+        private void UpgradeDevice()
+        {
+            JobInCorso = true;
+            try
+            {
+                UPGStart();
+                ProgBarUPG_ON();
+                FTP.FTPclient ftp = OpenFTPDevice();
+                FTPFilesDirectoryDell(ftp, "Upgrade");
+                FTPDirectoryUpload(ftp, GetDirUpgrade() + "\\" + cBoxDevice.Items[DeviceType], "Upgrade", true);
+                if (cbboot.Checked)
+                    FTPDirectoryUpload(ftp, GetDirUpgrade() + "\\bck\\TD", "Upgrade", false);
+                Send_Device_Broadcast("RESETM***:," + MACSel.Trim());
+                UPGend("Upgrade Device OK");
+            }
+            catch (ThreadAbortException)
+            {
+            }
+            catch (Exception ex)
+            {
+                UPGend("");
+                LabUPGRed("Upgrade Device failed: " + ex.Message);
+            }
+            finally
+            {
+                JobInCorso = false;
+            }
         }
         //STOP upgrade-------------------------------------------
         //STOP upgrade    

@@ -28,6 +28,19 @@ namespace DeviceFinder
           return "'" + value.Replace("'", "'\\''") + "'";
       }
 
+      //esegue un comando sul dispositivo via SSH
+      //run a command on the device over SSH
+      private string executeLinuxCommandSSH(string command)
+      {
+          using (SshClient sshClient = new SshClient(IPSel, "user", "<SSH_PASSWORD>"))
+          {
+              sshClient.Connect();
+              SshCommand result = sshClient.RunCommand(command);
+              sshClient.Disconnect();
+              return result.Result + result.Error;
+          }
+      }
+
       private void OpenApplicationPath()
       {
           string PathTemp = Application.UserAppDataPath + "\\TEMP\\";

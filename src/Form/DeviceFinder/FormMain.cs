@@ -53,5 +53,32 @@ namespace DeviceFinder
             public int live;
         };
 
+        private iplive[] IPlive = new iplive[100];
+        private string IPSel = "";
+        private string MACSel = "";
+        private string DEVNAMESel = "";
+        private string OSVERSel = "";
+        private string TipoDEV = "";
+        private bool timeok = true;
+        private bool JobInCorso = false;
+        private int JalvinexModeCounter = 0;
+        private string JalvinexModeStatus = "";
+        private string SoftwareVerison = Application.ProductName + " " + Application.ProductVersion;
+        private int DeviceType = 0;
+        private System.Threading.Thread DoWorkUPG;
+        private string CommandResult = "";
+        private string NetworkInterfaceDetailJSON = "";
+        private System.Net.IPEndPoint RemoteIpEndPoint = new System.Net.IPEndPoint(System.Net.IPAddress.Any, 0);
+        private UdpClient FrameUdp;
+
+        public FormMain()
+        {
+            InitializeComponent();
+            Text = SoftwareVerison;
+            HideAllTab();
+            System.IO.Directory.CreateDirectory(Application.UserAppDataPath + "\\TEMP\\");
+            FrameUdp = new UdpClient(12346);
+        }
+
     }
 }

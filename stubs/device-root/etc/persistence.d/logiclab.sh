@@ -1,0 +1,5 @@
+#!/bin/sh
+# Stand-in for the PL600's LogicLab backup script: "backup" writes the runtime's folder
+# (licence files included) as a .tgz into BACKUPDIR.
+[ "$1" = backup ] || exit 1
+cd "$ROOTDIR" && tar czf "$BACKUPDIR/logiclab-$(date +%Y%m%d%H%M%S).tgz" data/plc
