@@ -542,7 +542,7 @@ namespace DeviceFinder
                 MACSel = dG_LocalDevice.Rows[rindex].Cells[2].Value.ToString();
                 DEVNAMESel = dG_LocalDevice.Rows[rindex].Cells[0].Value.ToString();
                 OSVERSel = dG_LocalDevice.Rows[rindex].Cells[3].Value.ToString();
-                tBipb.Text = IPSel;
+                tBipb.Text = tbIP.Text;
                 tBipb.Refresh();
                 TipoDEV = dG_LocalDevice.Rows[rindex].Cells[3].Value.ToString();
                 String strOsVersion = "";

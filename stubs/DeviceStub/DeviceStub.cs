@@ -112,6 +112,7 @@ static class DeviceStub
         Console.WriteLine(d.Ip + " <- " + text.Replace("\n", "|") + (reply == null ? "" : "  -> " + reply));
         if (reply != null)
         {
+            Thread.Sleep(20); // a device's answer is never immediate: the sender's socket is closed by then
             byte[] bytes = Encoding.Unicode.GetBytes(reply);
             d.Socket.SendTo(bytes, sender);
         }
