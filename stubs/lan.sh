@@ -33,6 +33,7 @@ rm -rf $DF_LAN && mkdir -p $DF_LAN
 for d in pl600 pl700; do
     r=$DF_LAN/$d
     mkdir -p $r/bin $r/home/user $r/tmp $r/var/lib/dpkg/info $r/var/opt/codesys/PlcLogic $r/data/plc/Retain_data
+    mkdir -p $r/dev && mknod -m 666 $r/dev/null c 1 3
     cp /bin/busybox $r/bin/
     for a in $(busybox --list); do [ -e $r/bin/$a ] || ln -s busybox $r/bin/$a; done
     cp -a $here/device-root/. $r/

@@ -542,21 +542,21 @@ namespace DeviceFinder
                 btnUpgradeRuntime.Enabled = true;
                 btnUpgradeTools.Enabled = true;
                 btnUpgradeOS.Enabled = false;
-                btnPackageDownload.Enabled = false;
+                btnPackageDownload.Enabled = true;
                 comboRuntimeList.Enabled = true;
                 comboToolsList.Enabled = true;
                 comboListUpgradeOs.Enabled = false;
-                comboPackageList.Enabled = false;
+                comboPackageList.Enabled = true;
 
 
                 btnUpgradeRuntime.Visible = true;
                 btnUpgradeTools.Visible = true;
                 btnUpgradeOS.Visible = false;
-                btnPackageDownload.Visible = false;
+                btnPackageDownload.Visible = true;
                 comboRuntimeList.Visible = true;
                 comboToolsList.Visible = true;
                 comboListUpgradeOs.Visible = false;
-                comboPackageList.Visible = false;
+                comboPackageList.Visible = true;
             }
 
 

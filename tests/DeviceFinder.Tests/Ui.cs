@@ -13,6 +13,17 @@ using Xunit;
 
 namespace DeviceFinder.Tests
 {
+    // each test gets the program's main window, shown, and closes it after
+    public abstract class FormTest : IDisposable
+    {
+        protected readonly FormMain form = Ui.Open();
+
+        public void Dispose()
+        {
+            Ui.Close(form);
+        }
+    }
+
     // drives FormMain as a user would: its private controls, fields and handlers by name
     static class Ui
     {
@@ -96,6 +107,15 @@ namespace DeviceFinder.Tests
             DataGridViewRow row = Row(form, ip);
             grid.CurrentCell = row.Cells[0];
             Raise(grid, "OnCellClick", new DataGridViewCellEventArgs(0, row.Index));
+        }
+
+        // after RESETM the Linux device answers no GETIP for a while; waits out the rest of its reboot
+        public static void AssertResets(FormMain form, string ip)
+        {
+            Wait(0.5);
+            Select(form, ip);
+            Assert.False(Until(() => C(form, "txtLinuxIpAddress").Text != "", 1.5));
+            Wait(3);
         }
 
         // sends a datagram to the program's port, as a device would
