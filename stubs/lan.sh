@@ -3,8 +3,7 @@
 # private network namespace joined by a veth pair to a second one that holds the devices
 # (stubs/DeviceStub: a PL600 at 10.200.0.11, a PL700 at .12, a TD panel at .13), Debian's
 # sshd on the two Linux devices (each chrooted into its own root under $DF_LAN), the TD
-# panel's FTP and the upgrade server (pyftpdlib, at .20 as ftp.jalvinex.net), and a
-# stand-in xdg-open.  No broadcast leaves the namespaces.  Usage (root): stubs/lan.sh CMD...
+# panel's FTP and the upgrade server (pyftpdlib, at .20 as ftp.jalvinex.net).  No broadcast leaves the namespaces.  Usage (root): stubs/lan.sh CMD...
 set -u
 umask 022
 here=$(cd "$(dirname "$0")" && pwd)
@@ -84,4 +83,4 @@ ip netns exec $dev /usr/bin/python3 -m pyftpdlib -i 10.200.0.20 -p 21 -u upgrade
 ip netns exec $dev /usr/bin/python3 -m pyftpdlib -i 10.200.0.13 -p 21 -w -u jalvinex -P FTP_PASSWORD_PLACEHOLDER -d $DF_LAN/td > $DF_LAN/ftp-td.log 2>&1 & pids+=($!)
 ip netns exec $dev mono $here/DeviceStub/bin/Debug/net48/DeviceStub.exe PL600:10.200.0.11:$DF_LAN/pl600 PL700:10.200.0.12:$DF_LAN/pl700 TD:10.200.0.13:$DF_LAN/td > $DF_LAN/devices.log 2>&1 & pids+=($!)
 sleep 2
-ip netns exec $pc env PATH="$here/bin:$PATH" "$@"
+ip netns exec $pc "$@"

@@ -71,14 +71,6 @@ namespace DeviceFinder.Tests
             Assert.True(Get<Button>(form, "btnWriteNetworkConfig").Enabled);
         }
 
-        // the panel's settings are asked for when its IP_Device page was showing
-        static void SelectOnIpPage(FormMain form)
-        {
-            Select(form, TD);
-            Get<TabControl>(form, "Tab").SelectedIndex = 1;
-            Select(form, TD);
-        }
-
         [Fact]
         public void WritesAPanelsSettingsAndRefusesAMalformedAddress()
         {

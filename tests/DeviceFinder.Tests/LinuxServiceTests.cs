@@ -82,6 +82,11 @@ namespace DeviceFinder.Tests
             Assert.Equal(new object[] { "PL600-Tools-1.0.zip" }, Get<ComboBox>(form, "comboToolsList").Items.Cast<object>());
             Assert.False(C(form, "btnPackageDownload").Enabled);
             Assert.Equal("List updated.", C(form, "lblUpgradeStatus").Text);
+
+            C(form, "lblUpgradeStatus").Text = "";
+            Select(form, TD);
+            Click(form, "btnDownloadRuntimeFromFTP");
+            Assert.Equal("", C(form, "lblUpgradeStatus").Text);
         }
 
         [Fact]

@@ -109,6 +109,14 @@ namespace DeviceFinder.Tests
             Raise(grid, "OnCellClick", new DataGridViewCellEventArgs(0, row.Index));
         }
 
+        // the panel's settings are asked for when its IP_Device page was showing
+        public static void SelectOnIpPage(FormMain form)
+        {
+            Select(form, TD);
+            Get<TabControl>(form, "Tab").SelectedIndex = 1;
+            Select(form, TD);
+        }
+
         // after RESETM the Linux device answers no GETIP for a while; waits out the rest of its reboot
         public static void AssertResets(FormMain form, string ip)
         {
