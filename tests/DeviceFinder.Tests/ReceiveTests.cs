@@ -57,5 +57,13 @@ namespace DeviceFinder.Tests
             Assert.Equal("not a time", Call(form, "convtime", "not a time"));
             Assert.True(Get<bool>(form, "timeok"));
         }
+
+        [Fact]
+        public void ABridgeAnswerIsReportedForTheSelectedDevice()
+        {
+            Select(form, TD);
+            Datagram("RLAN>CAN1");
+            Assert.True(Until(() => C(form, "lbmsgdev").Text == "LAN>CAN1 bridge active: TD710-335 " + TD, 3));
+        }
     }
 }
