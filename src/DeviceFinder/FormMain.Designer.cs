@@ -341,8 +341,10 @@ namespace DeviceFinder
             // 
             this.gbdip.Location = new System.Drawing.Point(10, 48);
             this.gbdip.Name = "gbdip";
-            this.gbdip.Size = new System.Drawing.Size(480, 100);
+            this.gbdip.Size = new System.Drawing.Size(480, 102);
             this.gbdip.Text = "DIP";
+            this.gbdip.Controls.Add(this.cbdip2);
+            this.gbdip.Controls.Add(this.cbdip3);
             // 
             // cbdip2
             // 
@@ -360,10 +362,20 @@ namespace DeviceFinder
             // 
             // gblanset
             // 
-            this.gblanset.Location = new System.Drawing.Point(10, 154);
+            this.gblanset.Location = new System.Drawing.Point(10, 156);
             this.gblanset.Name = "gblanset";
-            this.gblanset.Size = new System.Drawing.Size(480, 220);
+            this.gblanset.Size = new System.Drawing.Size(480, 246);
             this.gblanset.Text = "LAN settings";
+            this.gblanset.Controls.Add(this.label5);
+            this.gblanset.Controls.Add(this.tbIPdev);
+            this.gblanset.Controls.Add(this.label6);
+            this.gblanset.Controls.Add(this.tbSubDev);
+            this.gblanset.Controls.Add(this.label7);
+            this.gblanset.Controls.Add(this.tbGatDev);
+            this.gblanset.Controls.Add(this.label8);
+            this.gblanset.Controls.Add(this.tbDnsDev);
+            this.gblanset.Controls.Add(this.cbdhcp);
+            this.gblanset.Controls.Add(this.btnWriteNetworkConfig);
             // 
             // label5
             // 

@@ -535,7 +535,7 @@ namespace DeviceFinder
                 comboRuntimeList.Visible = false;
                 comboToolsList.Visible = false;
                 comboListUpgradeOs.Visible = false;
-                int rindex = dG_LocalDevice.SelectedCells[0].RowIndex;
+                int rindex = e.RowIndex;
                 tbIP.Text = dG_LocalDevice.Rows[rindex].Cells[1].Value.ToString();
                 textServiceControlIP.Text = dG_LocalDevice.Rows[rindex].Cells[1].Value.ToString();
                 tbIP.Refresh();

@@ -103,10 +103,7 @@ namespace DeviceFinder.Tests
         public static void Select(FormMain form, string ip)
         {
             Assert.True(Until(() => Row(form, ip) != null), "no device " + ip);
-            DataGridView grid = Get<DataGridView>(form, "dG_LocalDevice");
-            DataGridViewRow row = Row(form, ip);
-            grid.CurrentCell = row.Cells[0];
-            Raise(grid, "OnCellClick", new DataGridViewCellEventArgs(0, row.Index));
+            Raise(Get<DataGridView>(form, "dG_LocalDevice"), "OnCellClick", new DataGridViewCellEventArgs(0, Row(form, ip).Index));
         }
 
         // the panel's settings are asked for when its IP_Device page was showing
