@@ -562,6 +562,7 @@ namespace DeviceFinder
             this.BtStopUPG.Name = "BtStopUPG";
             this.BtStopUPG.Size = new System.Drawing.Size(190, 24);
             this.BtStopUPG.Text = "Stop";
+            this.BtStopUPG.Enabled = false;
             this.BtStopUPG.UseVisualStyleBackColor = true;
             this.BtStopUPG.Click += new System.EventHandler(this.BtStopUPG_Click);
             // 

@@ -1,3 +1,4 @@
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -13,8 +14,7 @@ namespace DeviceFinder.Tests
                 TabControl tab = Ui.Get<TabControl>(form, "Tab");
                 Assert.Single(tab.TabPages);
                 Assert.Same(Ui.Get<TabPage>(form, "StartupPage"), tab.TabPages[0]);
-                Assert.Contains(Application.ProductVersion, form.Text);
-                Assert.StartsWith("DeviceFinder", form.Text);
+                Assert.Equal("DeviceFinder " + typeof(FormMain).Assembly.GetCustomAttribute<AssemblyInformationalVersionAttribute>().InformationalVersion, form.Text);
             }
         }
     }
