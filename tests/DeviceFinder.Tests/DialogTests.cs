@@ -38,17 +38,21 @@ namespace DeviceFinder.Tests
             Assert.Equal(new[] { "wlan0", "10.9.0.1", "00:50:c2:00:00:99", "10.9.255.255", "255.255.0.0", "Client", "DE", "6", "Plant", "secret" },
                 new[] { wlan.InterfaceName, wlan.WlanIPAddress, wlan.MacAddress, wlan.WlanBroadcastAddress, wlan.Netmask, wlan.WifiMode, wlan.CountryCode, wlan.Channel, wlan.ssid, wlan.WpaPassphrase });
 
-            frmNetworkDevice eth = new frmNetworkDevice(Interfaces);
-            eth.Show();
-            DataGridViewRow row = Get<DataGridView>(eth, "dataGridNetwork").Rows[0];
-            Assert.Equal(new object[] { "eth0", "10.200.0.11", "100", "1" }, new[] { "ifname", "ipaddress", "statRxByte", "statTxError" }.Select(c => row.Cells[c].Value));
-            eth = PickInterface("eth0");
+            using (frmNetworkDevice listed = new frmNetworkDevice(Interfaces))
+            {
+                listed.Show();
+                DataGridViewRow row = Get<DataGridView>(listed, "dataGridNetwork").Rows[0];
+                Assert.Equal(new object[] { "eth0", "10.200.0.11", "100", "1" }, new[] { "ifname", "ipaddress", "statRxByte", "statTxError" }.Select(c => row.Cells[c].Value));
+            }
+            frmNetworkDevice eth = PickInterface("eth0");
             Assert.Equal(new[] { "10.200.0.11", "255.255.255.0", "AP", "IT", "1", "PLC", "1234567890" },
                 new[] { eth.WlanIPAddress, eth.Netmask, eth.WifiMode, eth.CountryCode, eth.Channel, eth.ssid, eth.WpaPassphrase });
 
-            frmNetworkDevice broken = new frmNetworkDevice("not json");
-            broken.Show();
-            Assert.StartsWith("Error retrieving configuration", Get<Label>(broken, "lblMessages").Text);
+            using (frmNetworkDevice broken = new frmNetworkDevice("not json"))
+            {
+                broken.Show();
+                Assert.StartsWith("Error retrieving configuration", Get<Label>(broken, "lblMessages").Text);
+            }
         }
 
         static string WlanConfig(string mode, bool dhcp, string button = "btnWlanWriteConfig")
@@ -83,7 +87,8 @@ namespace DeviceFinder.Tests
                 Assert.Equal("url:set_network\r\nip=10.200.0.50\r\n", Encoding.ASCII.GetString(server.Receive(ref from)));
             }
             string received = null;
-            new Thread(() => broadcast.receiveBroadcast(msg => received = msg)) { IsBackground = true }.Start();
+            Thread receiver = new Thread(() => broadcast.receiveBroadcast(msg => received = msg)) { IsBackground = true };
+            receiver.Start();
             Assert.True(Until(() =>
             {
                 using (UdpClient device = new UdpClient())
@@ -91,6 +96,13 @@ namespace DeviceFinder.Tests
                 return received != null;
             }, 5));
             Assert.Equal("msg_id:1\r\ncode:0\r\n", received);
+            Set(broadcast, "IS_LISTTEN", false);
+            Assert.True(Until(() =>
+            {
+                using (UdpClient device = new UdpClient())
+                    device.Send(new byte[1], 1, new IPEndPoint(IPAddress.Loopback, 8888));
+                return !receiver.IsAlive;
+            }, 5));
         }
     }
 }
