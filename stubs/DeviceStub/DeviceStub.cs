@@ -14,7 +14,6 @@ using System.Threading;
 class Device
 {
     public string Kind, Name, OsVer, Mac, Root, Ip, Mask = "255.255.255.0", Gateway = "10.200.0.1", Dns = "10.200.0.1", Dhcp = "0";
-    public IPAddress Address;
     public TimeSpan ClockOffset;
     public DateTime SilentUntil;
     public Socket Socket;
@@ -44,12 +43,12 @@ static class DeviceStub
         {
             string[] part = arg.Split(':');
             int n = devices.Count + 1;
-            Device d = new Device { Kind = part[0], Ip = part[1], Address = IPAddress.Parse(part[1]), Root = part[2], Mac = "00:50:C2:00:00:1" + n };
+            Device d = new Device { Kind = part[0], Ip = part[1], Root = part[2], Mac = "00:50:C2:00:00:1" + n };
             d.Name = d.Kind == "TD" ? "TD710-335" : d.Kind + "-DEV" + n;
             d.OsVer = d.Kind == "TD" ? "TD710-CE7-5.1" : d.Kind + "-1.4.2";
             if (d.Kind == "PL700")
                 d.ClockOffset = TimeSpan.FromMinutes(5);
-            d.Socket = Bind(d.Address);
+            d.Socket = Bind(IPAddress.Parse(part[1]));
             devices.Add(d);
             Device own = d;
             new Thread(() => Listen(own.Socket, own)).Start();
