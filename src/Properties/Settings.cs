@@ -1,7 +1,2 @@
-namespace DeviceFinder.Properties
-{
-    internal sealed class Settings : System.Configuration.ApplicationSettingsBase
-    {
-        public static Settings Default { get; } = (Settings)Synchronized(new Settings());
-    }
-}
+// FrmWlanConfig imports this namespace and uses nothing of it.
+namespace DeviceFinder.Properties { }
