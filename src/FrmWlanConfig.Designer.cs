@@ -289,7 +289,7 @@ namespace DeviceFinder
             txtDHCPRangeStart.Name = "txtDHCPRangeStart";
             txtDHCPRangeStart.Size = new System.Drawing.Size(153, 31);
             txtDHCPRangeStart.TabIndex = 22;
-            txtDHCPRangeStart.Text = "255.255.255.0";
+            txtDHCPRangeStart.Text = "192.168.25.100";
             txtDHCPRangeStart.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // lblDHCStop
@@ -310,7 +310,7 @@ namespace DeviceFinder
             txtDHCPRangeStop.Name = "txtDHCPRangeStop";
             txtDHCPRangeStop.Size = new System.Drawing.Size(153, 31);
             txtDHCPRangeStop.TabIndex = 24;
-            txtDHCPRangeStop.Text = "255.255.255.0";
+            txtDHCPRangeStop.Text = "192.168.25.200";
             txtDHCPRangeStop.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // FrmWlanConfig

@@ -87,13 +87,13 @@ namespace DeviceFinder
                 wlanconfig.Add("Address", txtAddress.Text);
                 wlanconfig.Add("NetMask", txtNetMask.Text);    
                 wlanconfig.Add("Password", txtPassword.Text);
-                wlanconfig.Add("Country", "IT");
+                wlanconfig.Add("Country", wlan_CountryCode);
 
                 string[] wlanAddress = txtAddress.Text
                            .Split('.')
                            .Select(str => str.Trim())
                            .ToArray();
-                string a = wlanAddress[0] + "." + wlanAddress[1] + "." + wlanAddress[2] + ".";
+                string a = string.Join(".", wlanAddress.Take(3)) + ".";
 
                 if (chbDhcpEnable.Checked)
                 {
@@ -108,14 +108,14 @@ namespace DeviceFinder
                 wlanconfig.Add("NetworkInterface", txtWlanInterfaceName.Text);
                 wlanconfig.Add("SSID", txtSSID.Text);
                 wlanconfig.Add("Mode", NetworkMode);
-                wlanconfig.Add("Country", "IT");
+                wlanconfig.Add("Country", wlan_CountryCode);
                 wlanconfig.Add("Password", txtPassword.Text);
 
                 string[] wlanAddress = txtAddress.Text
                                            .Split('.')
                                            .Select(str => str.Trim())
                                            .ToArray();
-                string a = wlanAddress[0] + "." + wlanAddress[1] + "." + wlanAddress[2] + ".";
+                string a = string.Join(".", wlanAddress.Take(3)) + ".";
 
                 if (!chbDhcpEnable.Checked)
                 {
@@ -167,12 +167,15 @@ namespace DeviceFinder
                                         .Split('.')
                                         .Select(str => str.Trim())
                                         .ToArray();
-            string a = wlanAddress[0] + "." + wlanAddress[1] + "." + wlanAddress[2] + ".";
+            if (wlanAddress.Length >= 3)
+            {
+                string a = wlanAddress[0] + "." + wlanAddress[1] + "." + wlanAddress[2] + ".";
 
-            txtDHCPRangeStart.Text = a+"100";
-            txtDHCPRangeStop.Text = a+"200";
-            txtBroadcast.Text = a + "255";
-            txtNetMask.Text = "255.255.255.0";
+                txtDHCPRangeStart.Text = a+"100";
+                txtDHCPRangeStop.Text = a+"200";
+                if (txtBroadcast.Text == "") txtBroadcast.Text = a + "255";
+            }
+            if (txtNetMask.Text == "") txtNetMask.Text = "255.255.255.0";
 
             if (NetworkMode == "AP")
             {

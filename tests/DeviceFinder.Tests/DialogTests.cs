@@ -52,12 +52,14 @@ namespace DeviceFinder.Tests
             {
                 broken.Show();
                 Assert.StartsWith("Error retrieving configuration", Get<Label>(broken, "lblMessages").Text);
+                Click(broken, "btnInterfaceSelect");
+                Assert.Equal(DialogResult.None, broken.DialogResult);
             }
         }
 
-        static string WlanConfig(string mode, bool dhcp, string button = "btnWlanWriteConfig")
+        static string WlanConfig(string mode, bool dhcp, string button = "btnWlanWriteConfig", string ip = "10.9.0.1")
         {
-            FrmWlanConfig dialog = new FrmWlanConfig("wlan0", "10.9.0.1", "10.9.0.255", "255.255.255.0", mode, "IT", "6", "Plant", "secret");
+            FrmWlanConfig dialog = new FrmWlanConfig("wlan0", ip, "10.9.255.255", "255.255.0.0", mode, "IT", "6", "Plant", "secret");
             dialog.Show();
             Get<CheckBox>(dialog, "chbDhcpEnable").Checked = dhcp;
             Click(dialog, button);
@@ -67,10 +69,11 @@ namespace DeviceFinder.Tests
         [Fact]
         public void WlanConfigReturnsTheJsonForEachMode()
         {
-            Assert.Equal("{\"NetworkInterface\":\"wlan0\",\"SSID\":\"Plant\",\"Mode\":\"AP\",\"Address\":\"10.9.0.1\",\"NetMask\":\"255.255.255.0\",\"Password\":\"secret\",\"Country\":\"IT\",\"DHCPStart\":\"10.9.0.100\",\"DHCPEnd\":\"10.9.0.200\"}", WlanConfig("AP", true));
+            Assert.Equal("{\"NetworkInterface\":\"wlan0\",\"SSID\":\"Plant\",\"Mode\":\"AP\",\"Address\":\"10.9.0.1\",\"NetMask\":\"255.255.0.0\",\"Password\":\"secret\",\"Country\":\"IT\",\"DHCPStart\":\"10.9.0.100\",\"DHCPEnd\":\"10.9.0.200\"}", WlanConfig("AP", true));
             Assert.DoesNotContain("DHCP", WlanConfig("AP", false));
-            Assert.Equal("{\"NetworkInterface\":\"wlan0\",\"SSID\":\"Plant\",\"Mode\":\"Client\",\"Country\":\"IT\",\"Password\":\"secret\",\"Address\":\"10.9.0.1\",\"NetMask\":\"255.255.255.0\"}", WlanConfig("Client", false));
+            Assert.Equal("{\"NetworkInterface\":\"wlan0\",\"SSID\":\"Plant\",\"Mode\":\"Client\",\"Country\":\"IT\",\"Password\":\"secret\",\"Address\":\"10.9.0.1\",\"NetMask\":\"255.255.0.0\"}", WlanConfig("Client", false));
             Assert.DoesNotContain("Address", WlanConfig("Client", true));
+            Assert.Equal("{\"NetworkInterface\":\"wlan0\",\"SSID\":\"Plant\",\"Mode\":\"Client\",\"Country\":\"IT\",\"Password\":\"secret\"}", WlanConfig("Client", true, ip: ""));
             Assert.Equal("", WlanConfig("AP", true, "btnCancel"));
         }
 
@@ -82,7 +85,7 @@ namespace DeviceFinder.Tests
             {
                 IPEndPoint from = null;
                 broadcast.findDevice();
-                Assert.Equal("url:probe\r\nmsg_id:%s\r\n", Encoding.ASCII.GetString(server.Receive(ref from)));
+                Assert.Matches("^url:probe\r\nmsg_id:[0-9a-f]{32}\r\n$", Encoding.ASCII.GetString(server.Receive(ref from)));
                 broadcast.modifyIP("url:set_network\r\nip=10.200.0.50\r\n");
                 Assert.Equal("url:set_network\r\nip=10.200.0.50\r\n", Encoding.ASCII.GetString(server.Receive(ref from)));
             }

@@ -15,7 +15,7 @@ namespace DorraNix
         string BROADCAST_ADDR = "255.255.255.255";
         string FMT_NETWORK_CONTENT = "ip=%s\r\nnetmask=%s\r\ngateway=%s\r\ndns0=%s\r\ndns1=%s\r\n";
         string PROBE_URL = "probe";
-        string FMT_CLIENT_PROBE_MSG = "url:probe\r\nmsg_id:%s\r\n";
+        string FMT_CLIENT_PROBE_MSG = "url:probe\r\nmsg_id:{0}\r\n";
         string FMT_CLIENT_PROBE_RESPONSE = "msg_id:%s\r\nmac:%s\r\ntype:%s\r\n";
         string SETNETWORK_URL = "set_network";
         string FMT_CLIENT_SETNETWORK_MSG = "url:set_network\r\n";
@@ -30,16 +30,18 @@ namespace DorraNix
         {
             try
             {
-                Socket UDPSocket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp); //建立一个 Socket 实例
-                UDPSocket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1);//设置套接字选项
+                using (Socket UDPSocket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp)) //建立一个 Socket 实例
+                {
+                    UDPSocket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1);//设置套接字选项
 
-                byte[] buffer = Encoding.ASCII.GetBytes(FMT_CLIENT_PROBE_MSG);//需要传输的字节数
+                    byte[] buffer = Encoding.ASCII.GetBytes(string.Format(FMT_CLIENT_PROBE_MSG, Guid.NewGuid().ToString("N")));//需要传输的字节数
 
-                IPEndPoint EPoint = new IPEndPoint(IPAddress.Parse(BROADCAST_ADDR), BROADCAST_SERVER_PORT);
+                    IPEndPoint EPoint = new IPEndPoint(IPAddress.Parse(BROADCAST_ADDR), BROADCAST_SERVER_PORT);
 
-                UDPSocket.SendTo(buffer, EPoint);
+                    UDPSocket.SendTo(buffer, EPoint);
 
-                UDPSocket.Close();
+                    UDPSocket.Close();
+                }
             }
             catch(Exception ex) 
             {
@@ -79,14 +81,16 @@ namespace DorraNix
 
         public void modifyIP(string message)
         {
-            Socket UDPSocket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp); //建立一个 Socket 实例
-            IPEndPoint EP = new IPEndPoint(IPAddress.Parse(BROADCAST_ADDR), BROADCAST_SERVER_PORT);
+            using (Socket UDPSocket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp)) //建立一个 Socket 实例
+            {
+                IPEndPoint EP = new IPEndPoint(IPAddress.Parse(BROADCAST_ADDR), BROADCAST_SERVER_PORT);
 
-            byte[] buffer = Encoding.ASCII.GetBytes(message);//需要传输的字节数
-            UDPSocket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1);//设置套接字选项
-            UDPSocket.SendTo(buffer, EP);
+                byte[] buffer = Encoding.ASCII.GetBytes(message);//需要传输的字节数
+                UDPSocket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1);//设置套接字选项
+                UDPSocket.SendTo(buffer, EP);
 
-            UDPSocket.Close();
+                UDPSocket.Close();
+            }
         }
     }
 }

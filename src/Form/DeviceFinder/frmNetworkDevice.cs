@@ -57,11 +57,11 @@ namespace DeviceFinder
                             NetworkDevice.ipaddress = IPInfoDictInfo["address"].Trim();
                             NetworkDevice.netmask = IPInfoDictInfo["netmask"].Trim();
                             NetworkDevice.broadcast = IPInfoDictInfo["broadcast"].Trim();
-                            NetworkDevice.wifimode = IPInfoDictInfo["wifi-mode"];
-                            NetworkDevice.country_code = IPInfoDictInfo["country_code"];
-                            NetworkDevice.channel = IPInfoDictInfo["channel"];
-                            NetworkDevice.ssid = IPInfoDictInfo["ssid"];
-                            NetworkDevice.wpa_passphrase = IPInfoDictInfo["wpa_passphrase"];
+                            NetworkDevice.wifimode = IPInfoDictInfo.ContainsKey("wifi-mode") ? IPInfoDictInfo["wifi-mode"] : null;
+                            NetworkDevice.country_code = IPInfoDictInfo.ContainsKey("country_code") ? IPInfoDictInfo["country_code"] : null;
+                            NetworkDevice.channel = IPInfoDictInfo.ContainsKey("channel") ? IPInfoDictInfo["channel"] : null;
+                            NetworkDevice.ssid = IPInfoDictInfo.ContainsKey("ssid") ? IPInfoDictInfo["ssid"] : null;
+                            NetworkDevice.wpa_passphrase = IPInfoDictInfo.ContainsKey("wpa_passphrase") ? IPInfoDictInfo["wpa_passphrase"] : null;
 
                             Dictionary<string, string> IPInfoRxStats = JsonConvert.DeserializeObject<Dictionary<string, string>>(results["interfaces"][index]["stats64"]["rx"].ToString());
                             NetworkDevice.statRxByte = IPInfoRxStats["bytes"];
@@ -161,6 +161,7 @@ namespace DeviceFinder
 
         private void btnInterfaceSelect_Click(object sender, EventArgs e)
         {
+            if (dataGridNetwork.CurrentRow == null) return;
 
             InterfaceName = dataGridNetwork.CurrentRow.Cells["ifname"].Value.ToString();
             if (dataGridNetwork.CurrentRow.Cells["ipaddress"].Value != null)
