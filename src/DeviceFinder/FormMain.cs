@@ -129,15 +129,17 @@ namespace DeviceFinder
                     {
                         if (ip.Address.AddressFamily == AddressFamily.InterNetwork)
                         {
-                            Socket UDPSocket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
-                            UDPSocket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast,1);
-                            IPEndPoint ipend = new IPEndPoint(ip.Address, 12346); 
+                            using (Socket UDPSocket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp))
+                            {
+                                UDPSocket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast,1);
+                                IPEndPoint ipend = new IPEndPoint(ip.Address, 12346); 
 
-                            UDPSocket.Bind(ipend);
+                                UDPSocket.Bind(ipend);
 
-                             byte[] sendframe = System.Text.Encoding.Unicode.GetBytes(cmd);
-                             UDPSocket.SendTo(sendframe, sendClient);
-                             UDPSocket.Close();
+                                byte[] sendframe = System.Text.Encoding.Unicode.GetBytes(cmd);
+                                UDPSocket.SendTo(sendframe, sendClient);
+                                UDPSocket.Close();
+                            }
 
                         }
                     }
@@ -521,7 +523,7 @@ namespace DeviceFinder
 
         private void dG_LocalDevice_CellClick(object sender, DataGridViewCellEventArgs e)
         {           
-            if ((tbIP.ReadOnly == false) && (JobInCorso == false))
+            if ((tbIP.ReadOnly == false) && (JobInCorso == false) && (e.RowIndex >= 0))
             {
                 btnUpgradeRuntime.Enabled = false;
                 btnUpgradeTools.Enabled = false;
@@ -716,10 +718,10 @@ namespace DeviceFinder
             {
                 UPGStart();
                 ProgBarUPG_ON();
-                FTP.FTPclient ftp = OpenFTPDevice();
+                FTP.FTPclient ftp = (FTP.FTPclient)Invoke(new Func<FTP.FTPclient>(OpenFTPDevice));
                 FTPFilesDirectoryDell(ftp, "Upgrade");
-                FTPDirectoryUpload(ftp, GetDirUpgrade() + "\\" + cBoxDevice.Items[DeviceType], "Upgrade", true);
-                if (cbboot.Checked)
+                FTPDirectoryUpload(ftp, GetDirUpgrade() + "\\" + Invoke(new Func<object>(() => cBoxDevice.Items[DeviceType])), "Upgrade", true);
+                if ((bool)Invoke(new Func<bool>(() => cbboot.Checked)))
                     FTPDirectoryUpload(ftp, GetDirUpgrade() + "\\bck\\TD", "Upgrade", false);
                 Send_Device_Broadcast("RESETM***:," + MACSel.Trim());
                 UPGend("Upgrade Device OK");
@@ -801,7 +803,7 @@ namespace DeviceFinder
             {
                 foreach (DirectoryInfo subdir in dirs)
                 {
-                    string temppath = Path.Combine(destDirName, subdir.Name);
+                    string temppath = destDirName + "/" + subdir.Name;
                     FTPDirectoryUpload(ftp, subdir.FullName, temppath, copySubDirs);
                 }
             }

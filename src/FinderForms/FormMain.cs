@@ -245,6 +245,11 @@ namespace DeviceFinder
                 GitSummaryPath = GitSummaryPath.Replace("\t", String.Empty);
 
                 int idx = GitSummaryPath.IndexOf(HomeUser);
+                if (idx < 0)
+                {
+                    MessageBox.Show("Automatic license backup not available.");
+                    return;
+                }
                 string AppName = GitSummaryPath.Trim().Substring(idx + HomeUser.Length);
 
                 using (OpenFileDialog sfd = new OpenFileDialog())
@@ -262,12 +267,14 @@ namespace DeviceFinder
                         using (Stream localStream = File.Create(sfd.FileName))
                         {
 
-                            SftpClient sftpClient = new SftpClient(IPSel, "user", "<SSH_PASSWORD>");
-                            sftpClient.Connect();
+                            using (SftpClient sftpClient = new SftpClient(IPSel, "user", "<SSH_PASSWORD>"))
+                            {
+                                sftpClient.Connect();
 
-                            sftpClient.DownloadFile(GitSummaryPath, localStream);
+                                sftpClient.DownloadFile(GitSummaryPath, localStream);
 
-                            sftpClient.Disconnect();
+                                sftpClient.Disconnect();
+                            }
 
                             localStream.Close();
                         }
@@ -312,12 +319,14 @@ namespace DeviceFinder
                             using (Stream localStream = File.Create(sfd.FileName))
                             {
 
-                                SftpClient sftpClient = new SftpClient(IPSel, "user", "<SSH_PASSWORD>");
-                                sftpClient.Connect();
+                                using (SftpClient sftpClient = new SftpClient(IPSel, "user", "<SSH_PASSWORD>"))
+                                {
+                                    sftpClient.Connect();
 
-                                sftpClient.DownloadFile(GitSummaryPath, localStream);
+                                    sftpClient.DownloadFile(GitSummaryPath, localStream);
 
-                                sftpClient.Disconnect();
+                                    sftpClient.Disconnect();
+                                }
 
                                 localStream.Close();
                             }
@@ -679,13 +688,15 @@ namespace DeviceFinder
                 lblUpgradeStatus.Refresh();
 
                 // upload file from local disk to remote SFTP host
-                SftpClient sftpClient = new SftpClient(IPSel, "user", "<SSH_PASSWORD>");
-                sftpClient.Connect();
-                using (var fileStream = new FileStream(LocalFileName, FileMode.Open))
+                using (SftpClient sftpClient = new SftpClient(IPSel, "user", "<SSH_PASSWORD>"))
                 {
-                    sftpClient.UploadFile(fileStream, "/home/user/" + FileRuntime);
+                    sftpClient.Connect();
+                    using (var fileStream = new FileStream(LocalFileName, FileMode.Open))
+                    {
+                        sftpClient.UploadFile(fileStream, "/home/user/" + FileRuntime);
+                    }
+                    sftpClient.Disconnect();
                 }
-                sftpClient.Disconnect();
 
 
                 CommandResult = executeLinuxCommandSSH("sudo mv " + ShellQuote(FileRuntime) + " /data/plc/");
@@ -754,13 +765,15 @@ namespace DeviceFinder
                 lblUpgradeStatus.Refresh();
 
                 // upload file from local disk to remote SFTP host
-                SftpClient sftpClient = new SftpClient(IPSel, "user", "<SSH_PASSWORD>");
-                sftpClient.Connect();
-                using (var fileStream = new FileStream(LocalFileName, FileMode.Open))
+                using (SftpClient sftpClient = new SftpClient(IPSel, "user", "<SSH_PASSWORD>"))
                 {
-                    sftpClient.UploadFile(fileStream, "/home/user/" + FileRuntime);
+                    sftpClient.Connect();
+                    using (var fileStream = new FileStream(LocalFileName, FileMode.Open))
+                    {
+                        sftpClient.UploadFile(fileStream, "/home/user/" + FileRuntime);
+                    }
+                    sftpClient.Disconnect();
                 }
-                sftpClient.Disconnect();
 
 
                 lblUpgradeStatus.BackColor = System.Drawing.Color.LightGreen;
@@ -927,7 +940,7 @@ namespace DeviceFinder
                 };
 
                 
-                Saver.ShowDialog();
+                if (Saver.ShowDialog() != System.Windows.Forms.DialogResult.OK) return;
 
                 RemoteFile = "/Linux/PL700/Packages/" + PackageNameFile;
                 string RemotePath = Saver.FileName;

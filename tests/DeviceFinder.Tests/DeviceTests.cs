@@ -44,6 +44,8 @@ namespace DeviceFinder.Tests
             Assert.Equal(new[] { "PL700", "LinuxNetworking", "tabLinuxDevice" }, tab.TabPages.Cast<TabPage>().Select(p => p.Name));
             Assert.Equal("PL700-1.4.2", C(form, "txtLinuxOSVer").Text);
             Select(form, TD);
+            // a header click, as Windows reports it (Mono raises no CellClick for the header)
+            Call(form, "dG_LocalDevice_CellClick", null, new DataGridViewCellEventArgs(0, -1));
             Assert.Equal(new[] { "Device", "IP_Device", "Backup", "Upgrade_Device", "IDE", "CANBUS" }, tab.TabPages.Cast<TabPage>().Select(p => p.Name));
             Assert.Equal("TD710-CE7-5.1", C(form, "tbOSVER").Text);
             Assert.Equal("00:50:C2:00:00:13", C(form, "tBMAC").Text);

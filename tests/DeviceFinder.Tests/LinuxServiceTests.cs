@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -62,6 +63,20 @@ namespace DeviceFinder.Tests
                 byte[] bytes = File.ReadAllBytes(local);
                 Assert.Equal(new byte[] { 0x1f, 0x8b }, bytes.Take(2));
             }
+
+            string script = Path.Combine(Lan, "pl600/etc/persistence.d/logiclab.sh");
+            File.Move(script, script + ".off");
+            foreach (string archive in Directory.GetFiles(Path.Combine(Lan, "pl600/home/user"), "*.tgz"))
+                File.Delete(archive);
+            try
+            {
+                Select(form, PL600);
+                Assert.Equal(new[] { "Automatic license backup not available." }, Answer(() => Click(form, "btnLicenceBackup")));
+            }
+            finally
+            {
+                File.Move(script + ".off", script);
+            }
         }
 
         [Fact]
@@ -115,6 +130,12 @@ namespace DeviceFinder.Tests
             string local = LocalFile("chosen.package");
             Answer(() => Click(form, "btnPackageDownload"), path: local);
             Assert.Equal("package", File.ReadAllText(local).Trim());
+
+            string unchosen = Path.Combine(Environment.CurrentDirectory, "Example-1.0.package");
+            File.Delete(unchosen);
+            Answer(() => Click(form, "btnPackageDownload"));
+            Assert.False(File.Exists(unchosen));
+            Assert.NotEqual("Download Complete.", C(form, "lblUpgradeStatus").Text);
         }
 
         [Fact]

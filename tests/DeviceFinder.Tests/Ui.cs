@@ -134,7 +134,7 @@ namespace DeviceFinder.Tests
         }
 
         // runs action, answering each message box it shows with answer and each file dialog
-        // with path; returns the message boxes' texts
+        // with path (cancels it without one); returns the message boxes' texts
         public static List<string> Answer(Action action, DialogResult answer = DialogResult.OK, string path = null)
         {
             List<string> texts = new List<string>();
@@ -153,7 +153,7 @@ namespace DeviceFinder.Tests
                     {
                         object dialog = owner.GetValue(f);
                         ((Control)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(dialog)).Text = path;
-                        ((Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(dialog)).PerformClick();
+                        ((Button)typeof(FileDialog).GetField(path == null ? "cancelButton" : "openSaveButton", Any).GetValue(dialog)).PerformClick();
                     }
                 }
             };
