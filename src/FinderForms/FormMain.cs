@@ -940,7 +940,11 @@ namespace DeviceFinder
                 };
 
                 
-                if (Saver.ShowDialog() != System.Windows.Forms.DialogResult.OK) return;
+                if (Saver.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+                {
+                    lblUpgradeStatus.Text = "Download cancelled.";
+                    return;
+                }
 
                 RemoteFile = "/Linux/PL700/Packages/" + PackageNameFile;
                 string RemotePath = Saver.FileName;

@@ -135,7 +135,7 @@ namespace DeviceFinder.Tests
             File.Delete(unchosen);
             Answer(() => Click(form, "btnPackageDownload"));
             Assert.False(File.Exists(unchosen));
-            Assert.NotEqual("Download Complete.", C(form, "lblUpgradeStatus").Text);
+            Assert.Equal("Download cancelled.", C(form, "lblUpgradeStatus").Text);
         }
 
         [Fact]
