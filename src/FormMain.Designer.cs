@@ -652,7 +652,7 @@ namespace DeviceFinder
             this.btn_AxelLicenseActivation.Text = "Axel license activation";
             this.btn_AxelLicenseActivation.Visible = false;
             this.btn_AxelLicenseActivation.UseVisualStyleBackColor = true;
-            this.btn_AxelLicenseActivation.Click += new System.EventHandler(this.btn_AxelLicenseActivation_Click_1);
+            this.btn_AxelLicenseActivation.Click += new System.EventHandler(this.btn_AxelLicenseActivation_Click);
             // 
             // PL700
             // 

@@ -56,11 +56,11 @@ namespace DeviceFinder
       private string GetDirUpgrade()
       {
           string AppDataPath = Application.UserAppDataPath + "\\";
-          string LineAppName = System.IO.File.ReadAllText(AppDataPath + "NewUpgrade2.txt");
+          string UpgradeFileName = System.IO.File.ReadAllText(AppDataPath + "NewUpgrade2.txt");
 
-          string[] Directory2 = LineAppName.Split('.');
+          string[] UpgradeNameParts = UpgradeFileName.Split('.');
 
-          string AppPath = AppDataPath + Directory2[0] + "\\" +  Directory2[0];
+          string AppPath = AppDataPath + UpgradeNameParts[0] + "\\" +  UpgradeNameParts[0];
 
           return AppPath;
       }
@@ -142,7 +142,7 @@ namespace DeviceFinder
       }
 
 
-      private void btn_AxelLicenseActivation_Click_1(object sender, EventArgs e)
+      private void btn_AxelLicenseActivation_Click(object sender, EventArgs e)
         {
             if (!CheckIPValid(IPSel))
             {
@@ -199,9 +199,9 @@ namespace DeviceFinder
         {
             
             string OSVERTS = OSVERSel.Trim().Substring(0, 6);
-            Regex containsABC = new Regex("-SD", RegexOptions.IgnoreCase);
+            Regex SdBootPattern = new Regex("-SD", RegexOptions.IgnoreCase);
 
-            if (containsABC.IsMatch(OSVERSel) == true)
+            if (SdBootPattern.IsMatch(OSVERSel) == true)
             {
                 MessageBox.Show("SD Boot - Serial Nuber can't be programmed on SD");
                 return;
@@ -239,22 +239,22 @@ namespace DeviceFinder
                 CommandResult = executeLinuxCommandSSH("sudo chmod a+rwx /home/user/*.tgz");
                 CommandResult = executeLinuxCommandSSH("find /home/user/*.tgz -type f  2>/dev/null | sort -r | head -1");
 
-                string GitSummaryPath = CommandResult;
-                GitSummaryPath = GitSummaryPath.Replace("\n", String.Empty);
-                GitSummaryPath = GitSummaryPath.Replace("\r", String.Empty);
-                GitSummaryPath = GitSummaryPath.Replace("\t", String.Empty);
+                string BackupFilePath = CommandResult;
+                BackupFilePath = BackupFilePath.Replace("\n", String.Empty);
+                BackupFilePath = BackupFilePath.Replace("\r", String.Empty);
+                BackupFilePath = BackupFilePath.Replace("\t", String.Empty);
 
-                int idx = GitSummaryPath.IndexOf(HomeUser);
+                int idx = BackupFilePath.IndexOf(HomeUser);
                 if (idx < 0)
                 {
                     MessageBox.Show("Automatic license backup not available.");
                     return;
                 }
-                string AppName = GitSummaryPath.Trim().Substring(idx + HomeUser.Length);
+                string BackupFileName = BackupFilePath.Trim().Substring(idx + HomeUser.Length);
 
                 using (OpenFileDialog sfd = new OpenFileDialog())
                 {
-                    sfd.FileName = AppName;
+                    sfd.FileName = BackupFileName;
                     sfd.Filter = "tgz files (*.tgz)|*.tgz|All files (*.*)|*.*";
                     sfd.FilterIndex = 2;
                     sfd.RestoreDirectory = false;
@@ -271,7 +271,7 @@ namespace DeviceFinder
                             {
                                 sftpClient.Connect();
 
-                                sftpClient.DownloadFile(GitSummaryPath, localStream);
+                                sftpClient.DownloadFile(BackupFilePath, localStream);
 
                                 sftpClient.Disconnect();
                             }
@@ -296,17 +296,17 @@ namespace DeviceFinder
                     CommandResult = executeLinuxCommandSSH("sudo chmod a+rwx /home/user/*.tgz");
                     CommandResult = executeLinuxCommandSSH("find /home/user/*.tgz -type f  2>/dev/null | sort -r | head -1");
 
-                    string GitSummaryPath = CommandResult;
-                    GitSummaryPath = GitSummaryPath.Replace("\n", String.Empty);
-                    GitSummaryPath = GitSummaryPath.Replace("\r", String.Empty);
-                    GitSummaryPath = GitSummaryPath.Replace("\t", String.Empty);
+                    string BackupFilePath = CommandResult;
+                    BackupFilePath = BackupFilePath.Replace("\n", String.Empty);
+                    BackupFilePath = BackupFilePath.Replace("\r", String.Empty);
+                    BackupFilePath = BackupFilePath.Replace("\t", String.Empty);
 
-                    int idx = GitSummaryPath.IndexOf(HomeUser);
-                    string AppName = GitSummaryPath.Trim().Substring(idx + HomeUser.Length);
+                    int idx = BackupFilePath.IndexOf(HomeUser);
+                    string BackupFileName = BackupFilePath.Trim().Substring(idx + HomeUser.Length);
 
                     using (OpenFileDialog sfd = new OpenFileDialog())
                     {
-                        sfd.FileName = AppName;
+                        sfd.FileName = BackupFileName;
                         sfd.Filter = "tgz files (*.tgz)|*.tgz|All files (*.*)|*.*";
                         sfd.FilterIndex = 2;
                         sfd.RestoreDirectory = true;
@@ -323,7 +323,7 @@ namespace DeviceFinder
                                 {
                                     sftpClient.Connect();
 
-                                    sftpClient.DownloadFile(GitSummaryPath, localStream);
+                                    sftpClient.DownloadFile(BackupFilePath, localStream);
 
                                     sftpClient.Disconnect();
                                 }
@@ -435,37 +435,37 @@ namespace DeviceFinder
                 if (OSVERTS == "PL600-")
                 {
                     FTP.FTPclient ftpClient = new FTP.FTPclient("ftp.jalvinex.net", "upgrade", "<FTP_PASSWORD>");
-                    var DirectoryLists = ftpClient.ListDirectory("/Linux/PL600/RuntimeUpgrade/").ToList();
+                    var RuntimeFiles = ftpClient.ListDirectory("/Linux/PL600/RuntimeUpgrade/").ToList();
                     int idx = 0;
                     comboRuntimeList.Items.Clear();
-                    foreach (string Directory in DirectoryLists)
+                    foreach (string FileName in RuntimeFiles)
                     {
-                        Console.WriteLine(Directory);
-                        comboRuntimeList.Items.Insert(idx, Directory);
+                        Console.WriteLine(FileName);
+                        comboRuntimeList.Items.Insert(idx, FileName);
                         idx++;
                     }
                     comboRuntimeList.SelectedIndex = 0;
 
 
-                    var DirectoryLists2 = ftpClient.ListDirectory("/Linux/PL600/System/").ToList();
+                    var SystemFiles = ftpClient.ListDirectory("/Linux/PL600/System/").ToList();
                     idx = 0;
                     comboListUpgradeOs.Items.Clear();
-                    foreach (string Directory in DirectoryLists2)
+                    foreach (string FileName in SystemFiles)
                     {
-                        Console.WriteLine(Directory);
-                        comboListUpgradeOs.Items.Insert(idx, Directory);
+                        Console.WriteLine(FileName);
+                        comboListUpgradeOs.Items.Insert(idx, FileName);
                         idx++;
                     }
                     comboListUpgradeOs.SelectedIndex = 0;
 
 
-                    var DirectoryLists3 = ftpClient.ListDirectory("/Linux/PL600/Tools/").ToList();
+                    var ToolFiles = ftpClient.ListDirectory("/Linux/PL600/Tools/").ToList();
                     idx = 0;
                     comboToolsList.Items.Clear();
-                    foreach (string Directory in DirectoryLists3)
+                    foreach (string FileName in ToolFiles)
                     {
-                        Console.WriteLine(Directory);
-                        comboToolsList.Items.Insert(idx, Directory);
+                        Console.WriteLine(FileName);
+                        comboToolsList.Items.Insert(idx, FileName);
                         idx++;
                     }
                     comboToolsList.SelectedIndex = 0;
@@ -474,46 +474,46 @@ namespace DeviceFinder
                 if (OSVERTS == "PL700-")
                 {
                     FTP.FTPclient ftpClient = new FTP.FTPclient("ftp.jalvinex.net", "upgrade", "<FTP_PASSWORD>");
-                    var DirectoryLists = ftpClient.ListDirectory("/Linux/PL700/RuntimeUpgrade/").ToList();
+                    var RuntimeFiles = ftpClient.ListDirectory("/Linux/PL700/RuntimeUpgrade/").ToList();
                     int idx = 0;
                     comboRuntimeList.Items.Clear();
-                    foreach (string Directory in DirectoryLists)
+                    foreach (string FileName in RuntimeFiles)
                     {
-                        Console.WriteLine(Directory);
-                        comboRuntimeList.Items.Insert(idx, Directory);
+                        Console.WriteLine(FileName);
+                        comboRuntimeList.Items.Insert(idx, FileName);
                         idx++;
                     }
                     comboRuntimeList.SelectedIndex = 0;
 
-                    var DirectoryLists2 = ftpClient.ListDirectory("/Linux/PL700/System/").ToList();
+                    var SystemFiles = ftpClient.ListDirectory("/Linux/PL700/System/").ToList();
                     idx = 0;
                     comboListUpgradeOs.Items.Clear();
-                    foreach (string Directory in DirectoryLists2)
+                    foreach (string FileName in SystemFiles)
                     {
-                        Console.WriteLine(Directory);
-                        comboListUpgradeOs.Items.Insert(idx, Directory);
+                        Console.WriteLine(FileName);
+                        comboListUpgradeOs.Items.Insert(idx, FileName);
                         idx++;
                     }
                     comboListUpgradeOs.SelectedIndex = 0;
 
-                    var DirectoryLists3 = ftpClient.ListDirectory("/Linux/PL700/Tools/").ToList();
+                    var ToolFiles = ftpClient.ListDirectory("/Linux/PL700/Tools/").ToList();
                     idx = 0;
                     comboToolsList.Items.Clear();
-                    foreach (string Directory in DirectoryLists3)
+                    foreach (string FileName in ToolFiles)
                     {
-                        Console.WriteLine(Directory);
-                        comboToolsList.Items.Insert(idx, Directory);
+                        Console.WriteLine(FileName);
+                        comboToolsList.Items.Insert(idx, FileName);
                         idx++;
                     }
                     comboToolsList.SelectedIndex = 0;
 
-                    var DirectoryLists4 = ftpClient.ListDirectory("/Linux/PL700/Packages/").ToList();
+                    var PackageFiles = ftpClient.ListDirectory("/Linux/PL700/Packages/").ToList();
                     idx = 0;
                     comboPackageList.Items.Clear();
-                    foreach (string Directory in DirectoryLists4)
+                    foreach (string FileName in PackageFiles)
                     {
-                        Console.WriteLine(Directory);
-                        comboPackageList.Items.Insert(idx, Directory);
+                        Console.WriteLine(FileName);
+                        comboPackageList.Items.Insert(idx, FileName);
                         idx++;
                     }
                     comboPackageList.SelectedIndex = 0;
