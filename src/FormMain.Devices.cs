@@ -23,7 +23,7 @@ namespace DeviceFinder
     {
         private void TimerRX12346_Tick(object sender, EventArgs e)
         {            
-            Recive_Device();            
+            Receive_Device();            
         }
 
         private void TimerPing_Tick(object sender, EventArgs e)
@@ -51,7 +51,7 @@ namespace DeviceFinder
             }
             if (refresh)
             {
-                int rName = -1;
+                int selectedRow = -1;
                 dG_LocalDevice.Rows.Clear();
                 int jj = 0;
                 for (ii = 0; ii < 100; ii++)
@@ -61,7 +61,7 @@ namespace DeviceFinder
                         newrow[1] = IPlive[ii].ip;
 
                         if (newrow[1] == IPSel)
-                            rName = jj;
+                            selectedRow = jj;
 
                         newrow[0] = IPlive[ii].name;
                         newrow[2] = IPlive[ii].mac;
@@ -95,7 +95,7 @@ namespace DeviceFinder
                 }
                 try
                 {
-                    dG_LocalDevice.CurrentCell = dG_LocalDevice.Rows[rName].Cells[0];
+                    dG_LocalDevice.CurrentCell = dG_LocalDevice.Rows[selectedRow].Cells[0];
                 }
                 catch
                 {
@@ -250,7 +250,7 @@ namespace DeviceFinder
         }
         //riceve il dispositivo
         //receive the device
-        private void Recive_Device()
+        private void Receive_Device()
         {
             while (FrameUdp.Available != 0)
             {
@@ -501,7 +501,7 @@ namespace DeviceFinder
             if (JalvinexModeCounter > 8)
             {
                 JalvinexModeStatus = "ENABLED";
-                this.Text = SoftwareVerison + " - JALVINEX MODE ENABLED";
+                this.Text = SoftwareVersion + " - JALVINEX MODE ENABLED";
                 btnSerialNumberProgram.Visible = true;
                 textSerialNumber.Visible = true;
                 btn_AxelLicenseActivation.Visible = true;
@@ -719,7 +719,7 @@ namespace DeviceFinder
                 UPGStart();
                 ProgBarUPG_ON();
                 FTP.FTPclient ftp = (FTP.FTPclient)Invoke(new Func<FTP.FTPclient>(OpenFTPDevice));
-                FTPFilesDirectoryDell(ftp, "Upgrade");
+                FTPFilesDirectoryDelete(ftp, "Upgrade");
                 FTPDirectoryUpload(ftp, GetDirUpgrade() + "\\" + Invoke(new Func<object>(() => cBoxDevice.Items[DeviceType])), "Upgrade", true);
                 if ((bool)Invoke(new Func<bool>(() => cbboot.Checked)))
                     FTPDirectoryUpload(ftp, GetDirUpgrade() + "\\bck\\TD", "Upgrade", false);
@@ -753,7 +753,7 @@ namespace DeviceFinder
 
         }
         //fa un delete di tutti i files nella directory indicata come da pametro
-        private static bool FTPFilesDirectoryDell(FTP.FTPclient ftp, string destDirName)
+        private static bool FTPFilesDirectoryDelete(FTP.FTPclient ftp, string destDirName)
         {
             try
             {
@@ -840,11 +840,11 @@ namespace DeviceFinder
         }
         //--invia un testo con lo sfondo verde e testo nero alla finestra upgrade
         //the send a text with green background and black text to the upgrade window
-        public void LabUPGGren(string value)
+        public void LabUPGGreen(string value)
         {
             if (InvokeRequired)
             {
-                Invoke(new Action<string>(LabUPGGren), value);
+                Invoke(new Action<string>(LabUPGGreen), value);
                 return;
             }
             LbUpgrade.BackColor = Color.GreenYellow;
@@ -881,7 +881,7 @@ namespace DeviceFinder
             BtStopUPG.Enabled = false;
             progressBar2.Value = progressBar2.Maximum;
             tbIP.ReadOnly = false;
-            LabUPGGren(value);
+            LabUPGGreen(value);
         }
         //--abilita la progress bar
         //--enable the progress bar

@@ -63,7 +63,7 @@ namespace DeviceFinder
         private bool JobInCorso = false;
         private int JalvinexModeCounter = 0;
         private string JalvinexModeStatus = "";
-        private string SoftwareVerison = Application.ProductName + " " + Application.ProductVersion;
+        private string SoftwareVersion = Application.ProductName + " " + Application.ProductVersion;
         private int DeviceType = 0;
         private System.Threading.Thread DoWorkUPG;
         private string CommandResult = "";
@@ -74,7 +74,7 @@ namespace DeviceFinder
         public FormMain()
         {
             InitializeComponent();
-            Text = SoftwareVerison;
+            Text = SoftwareVersion;
             HideAllTab();
             System.IO.Directory.CreateDirectory(Application.UserAppDataPath + "\\TEMP\\");
             FrameUdp = new UdpClient(12346);

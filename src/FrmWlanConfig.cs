@@ -169,11 +169,11 @@ namespace DeviceFinder
                                         .ToArray();
             if (wlanAddress.Length >= 3)
             {
-                string a = wlanAddress[0] + "." + wlanAddress[1] + "." + wlanAddress[2] + ".";
+                string subnetPrefix = wlanAddress[0] + "." + wlanAddress[1] + "." + wlanAddress[2] + ".";
 
-                txtDHCPRangeStart.Text = a+"100";
-                txtDHCPRangeStop.Text = a+"200";
-                if (txtBroadcast.Text == "") txtBroadcast.Text = a + "255";
+                txtDHCPRangeStart.Text = subnetPrefix+"100";
+                txtDHCPRangeStop.Text = subnetPrefix+"200";
+                if (txtBroadcast.Text == "") txtBroadcast.Text = subnetPrefix + "255";
             }
             if (txtNetMask.Text == "") txtNetMask.Text = "255.255.255.0";
 

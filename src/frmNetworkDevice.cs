@@ -39,13 +39,13 @@ namespace DeviceFinder
             try
             {
                 JObject results = JObject.Parse(JsonNetworkDetail);
-                List<JToken> packages = results["interfaces"].Children().ToList();
+                List<JToken> interfaces = results["interfaces"].Children().ToList();
                 IList<NetworkDevice> networkDevices = new List<NetworkDevice>();
                 int index = 0;
-                foreach (JToken package in packages)
+                foreach (JToken networkInterface in interfaces)
                 {
 
-                    NetworkDevice NetworkDevice = package.ToObject<NetworkDevice>();
+                    NetworkDevice NetworkDevice = networkInterface.ToObject<NetworkDevice>();
 
                     if (results["interfaces"][index]["config"].Children().ToList().Count > 0)
                     {

@@ -20,7 +20,7 @@ namespace DorraNix
         string SETNETWORK_URL = "set_network";
         string FMT_CLIENT_SETNETWORK_MSG = "url:set_network\r\n";
         string FMT_CLIENT_SETNETWORK_RESPONSE = "msg_id:%s\r\ncode:%d\r\n";
-        bool IS_LISTTEN = true;
+        bool IS_LISTEN = true;
         CalMsgFromDevice calMsgFromDevice;
 
         public SocketBroadcast() { 
@@ -64,8 +64,8 @@ namespace DorraNix
 
             Console.WriteLine("Ready to receive…");
 
-            IS_LISTTEN = true;
-            while (IS_LISTTEN)
+            IS_LISTEN = true;
+            while (IS_LISTEN)
             {
                 byte[] buffer = new byte[1024];
                 int msgLen = UDPSocket.ReceiveFrom(buffer, ref EP);

@@ -99,7 +99,7 @@ namespace DeviceFinder.Tests
                 return received != null;
             }, 5));
             Assert.Equal("msg_id:1\r\ncode:0\r\n", received);
-            Set(broadcast, "IS_LISTTEN", false);
+            Set(broadcast, "IS_LISTEN", false);
             Assert.True(Until(() =>
             {
                 using (UdpClient device = new UdpClient())

@@ -109,9 +109,9 @@ namespace DeviceFinder.Tests
             Directory.CreateDirectory(Path.Combine(Lan, "td/Clear"));
             File.WriteAllText(Path.Combine(Lan, "td/Clear/a.bin"), "a");
             File.WriteAllText(Path.Combine(Lan, "td/Clear/b.bin"), "b");
-            Assert.True((bool)Call(form, "FTPFilesDirectoryDell", ftp, "Clear"));
+            Assert.True((bool)Call(form, "FTPFilesDirectoryDelete", ftp, "Clear"));
             Assert.Empty(Directory.GetFileSystemEntries(Path.Combine(Lan, "td/Clear")));
-            Assert.False((bool)Call(form, "FTPFilesDirectoryDell", ftp, "Missing"));
+            Assert.False((bool)Call(form, "FTPFilesDirectoryDelete", ftp, "Missing"));
         }
     }
 }
