@@ -32,7 +32,7 @@ namespace DeviceFinder
             bool refresh = true;
             String[] newrow = new string[10];
             Send_WHOAREYOU();
-            for (ii = 0; ii < 100; ii++)
+            for (ii = 0; ii < IPlive.Length; ii++)
             {
                 if (IPlive[ii].ip != null)
                 {
@@ -54,7 +54,7 @@ namespace DeviceFinder
                 int selectedRow = -1;
                 dG_LocalDevice.Rows.Clear();
                 int jj = 0;
-                for (ii = 0; ii < 100; ii++)
+                for (ii = 0; ii < IPlive.Length; ii++)
                 {
                     if (IPlive[ii].mac != null)
                     {
@@ -176,9 +176,8 @@ namespace DeviceFinder
         private void SendDeviceIP(string cmd)
         {
             if (CheckIPValid(tbIP.Text) == false) return;
-            String SendIP = tbIP.Text;
             UdpClient FrameUdpSend = new UdpClient();
-            IPEndPoint sendIPD = new IPEndPoint(IPAddress.Parse(SendIP), 12346);
+            IPEndPoint sendIPD = new IPEndPoint(IPAddress.Parse(tbIP.Text), 12346);
             byte[] sendframe = System.Text.Encoding.Unicode.GetBytes(cmd);
             FrameUdpSend.Send(sendframe, sendframe.Length, sendIPD);
             FrameUdpSend.Close();
@@ -186,9 +185,8 @@ namespace DeviceFinder
         private void SendDeviceIP(string cmd,string ip)
         {
             if (CheckIPValid(ip) == false) return;
-            String SendIP = ip;
             UdpClient FrameUdpSend = new UdpClient();
-            IPEndPoint sendIPD = new IPEndPoint(IPAddress.Parse(SendIP), 12346);
+            IPEndPoint sendIPD = new IPEndPoint(IPAddress.Parse(ip), 12346);
             byte[] sendframe = System.Text.Encoding.Unicode.GetBytes(cmd);
             FrameUdpSend.Send(sendframe, sendframe.Length, sendIPD);
             FrameUdpSend.Close();

@@ -150,7 +150,7 @@ namespace DeviceFinder
             }
 
             string OSVERTS = OSVERSel.Trim().Substring(0, 6);
-            var res = MessageBox.Show("ACTIVATE axel license on PLC with IP " + IPSel.ToString(), "Axel license activation", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+            var res = MessageBox.Show("ACTIVATE axel license on PLC with IP " + IPSel, "Axel license activation", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
             if ((OSVERTS == "PL600-") && (res == DialogResult.Yes))
                 {
 
@@ -177,7 +177,7 @@ namespace DeviceFinder
             int idx=0;
             
 
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 idx = textSerialNumber.Text.IndexOf(SearchString);
                 if (idx >= 0)
@@ -226,9 +226,6 @@ namespace DeviceFinder
         }
       private void btnLicenceBackup_Click(object sender, EventArgs e)
         {
-            string ServerAddress = "";
-            string GitPath = "";
-
             string OSVERTS = OSVERSel.Trim().Substring(0, 6);
 
             string HomeUser = @"/home/user/";
@@ -927,7 +924,7 @@ namespace DeviceFinder
 
             lblUpgradeStatus.BackColor = System.Drawing.Color.LightGreen;
             lblUpgradeStatus.ForeColor = System.Drawing.Color.Black;
-            lblUpgradeStatus.Text = "Downloading " + Environment.NewLine + PackageNameFile.ToString();
+            lblUpgradeStatus.Text = "Downloading " + Environment.NewLine + PackageNameFile;
             lblUpgradeStatus.Refresh();
 
             if (OSVERTS == "PL700-")
@@ -936,7 +933,7 @@ namespace DeviceFinder
                 {
                     Filter = "Codesys Package|*.package",
                     Title = "Save a Codesys Package",
-                    FileName = PackageNameFile.ToString()
+                    FileName = PackageNameFile
                 };
 
                 
@@ -947,7 +944,6 @@ namespace DeviceFinder
                 }
 
                 RemoteFile = "/Linux/PL700/Packages/" + PackageNameFile;
-                string RemotePath = Saver.FileName;
                 string LocalFileName = Saver.FileName;
 
                 FTP.FTPclient ftpClient = new FTP.FTPclient("ftp.jalvinex.net", "upgrade", "<FTP_PASSWORD>");

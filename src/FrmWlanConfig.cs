@@ -89,12 +89,6 @@ namespace DeviceFinder
                 wlanconfig.Add("Password", txtPassword.Text);
                 wlanconfig.Add("Country", wlan_CountryCode);
 
-                string[] wlanAddress = txtAddress.Text
-                           .Split('.')
-                           .Select(str => str.Trim())
-                           .ToArray();
-                string a = string.Join(".", wlanAddress.Take(3)) + ".";
-
                 if (chbDhcpEnable.Checked)
                 {
                     wlanconfig.Add("DHCPStart", txtDHCPRangeStart.Text);
@@ -110,12 +104,6 @@ namespace DeviceFinder
                 wlanconfig.Add("Mode", NetworkMode);
                 wlanconfig.Add("Country", wlan_CountryCode);
                 wlanconfig.Add("Password", txtPassword.Text);
-
-                string[] wlanAddress = txtAddress.Text
-                                           .Split('.')
-                                           .Select(str => str.Trim())
-                                           .ToArray();
-                string a = string.Join(".", wlanAddress.Take(3)) + ".";
 
                 if (!chbDhcpEnable.Checked)
                 {
