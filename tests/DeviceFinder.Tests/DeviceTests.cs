@@ -100,8 +100,7 @@ namespace DeviceFinder.Tests
             Click(form, "BtResetLinux");
             AssertResets(form, PL600);
             Select(form, PL600);
-            bool ok = Until(() => C(form, "txtLinuxIpAddress").Text == PL600, 3);
-            Assert.True(ok, C(form, "lbmsgdev").Text + "|" + C(form, "txtLinuxIpAddress").Text + "|" + C(form, "tbIPD_PL600").Text + "|" + Get<string>(form, "OSVERSel"));
+            Assert.True(Until(() => C(form, "txtLinuxIpAddress").Text == PL600, 3));
         }
 
         [Fact]
